@@ -1,0 +1,9 @@
+namespace SrsDataContract
+{
+    public enum A2ARecoveryAvailabilityType
+    {
+        Single,
+        AvailabilitySet,
+        AvailabilityZone
+    }
+}

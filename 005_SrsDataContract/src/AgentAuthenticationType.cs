@@ -1,0 +1,12 @@
+namespace SrsDataContract
+{
+    /// <summary>
+    /// Represents the authentication mechanism for agent.
+    /// </summary>
+    public enum AgentAuthenticationType
+    {
+        Aad,
+        Acs,
+        InterServiceToken
+    }
+}

@@ -1,0 +1,8 @@
+namespace SrsDataContract
+{
+    public enum ApplicationAction
+    {
+        None = 0,
+        Discovery = 1
+    }
+}

@@ -1,0 +1,8 @@
+namespace SrsDataContract
+{
+    public enum ApprovalStatus
+    {
+        AutoApproval = 0,
+        Manual = 1
+    }
+}

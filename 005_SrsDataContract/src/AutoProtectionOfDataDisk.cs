@@ -1,0 +1,11 @@
+namespace SrsDataContract
+{
+    /// <summary>
+    /// Represents the AutoProtectionOfDataDisk.
+    /// </summary>
+    public enum AutoProtectionOfDataDisk
+    {
+        Disabled,
+        Enabled
+    }
+}

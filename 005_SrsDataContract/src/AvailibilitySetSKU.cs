@@ -1,0 +1,11 @@
+namespace SrsDataContract
+{
+    /// <summary>
+    /// Represents the sku of availability set.
+    /// </summary>
+    public enum AvailibilitySetSku
+    {
+        Classic,
+        Aligned
+    }
+}

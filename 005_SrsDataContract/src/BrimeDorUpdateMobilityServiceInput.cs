@@ -1,0 +1,11 @@
+using System.Runtime.Serialization;
+
+namespace SrsDataContract
+{
+    [DataContract]
+    public class BrimeDorUpdateMobilityServiceInput : BaseSrsDataContract
+    {
+        [DataMember]
+        public string RunAsAccountId { get; set; }
+    }
+}

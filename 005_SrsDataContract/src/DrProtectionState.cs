@@ -1,0 +1,14 @@
+namespace SrsDataContract
+{
+    public enum DrProtectionState
+    {
+        NONE = 0,
+        EnableInprogress,
+        EnableSucceeded,
+        EnableFailed,
+        DisableInprogress,
+        DisableSucceeded,
+        DisableFailed,
+        OobIrCompletionPending,
+    }
+}

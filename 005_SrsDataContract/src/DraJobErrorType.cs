@@ -1,0 +1,9 @@
+namespace SrsDataContract
+{
+    public enum DraJobErrorType
+    {
+        Error,
+
+        Warning,
+    }
+}

@@ -1,0 +1,8 @@
+namespace SrsDataContract
+{
+    public enum HealthErrorCustomerResolvability
+    {
+        Allowed,
+        NotAllowed,
+    }
+}

@@ -1,0 +1,11 @@
+namespace SrsDataContract
+{
+    /// <summary>
+    /// Represents the IP address version.
+    /// </summary>
+    public enum IPAddressVersion
+    {
+        IPv4,
+        IPv6
+    }
+}

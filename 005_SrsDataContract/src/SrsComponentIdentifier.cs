@@ -1,0 +1,7 @@
+namespace SrsDataContract
+{
+    public enum SrsComponentIdentifier
+    {
+        DRA,
+    }
+}

@@ -1,0 +1,16 @@
+namespace SrsDataContract
+{
+    using System.Runtime.Serialization;
+    [DataContract]
+    public class TargetPoolDetails
+    {
+        [DataMember]
+        public string TargetFabricId { get; set; }
+
+        [DataMember]
+        public string TargetArrayUniqueId { get; set; }
+
+        [DataMember]
+        public string TargetPoolUniqueId { get; set; }
+    }
+}

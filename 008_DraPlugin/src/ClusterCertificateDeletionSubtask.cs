@@ -1,0 +1,9 @@
+/*
+ * Declares a public class with no members; nothing here runs or stores state.
+ */
+namespace Dra.Plugin
+{
+    public class ClusterCertificateDeletionSubtask
+    {
+    }
+}
