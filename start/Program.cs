@@ -1,0 +1,79 @@
+namespace DisasterRecovery
+{
+    using System;
+    using System.Collections.Generic;
+    using System.Threading;
+    using SrsDataContract;
+    using SrsDataContract.Dra;
+    using SrsRestApiClientLib;
+    using SrsServiceStandIn;
+
+    /// <summary>
+    /// Start of the code base: the SRS service stand-in and the REST client example.
+    /// </summary>
+    public static class Program
+    {
+        public const string DefaultServiceUrl = "http://localhost:8740/srs";
+
+        public static int Main(string[] args)
+        {
+            string command = args.Length > 0 ? args[0] : string.Empty;
+            try
+            {
+                switch (command)
+                {
+                    case "srs-service":
+                        return RunService(args.Length > 1 ? args[1] : DefaultServiceUrl);
+                    case "example":
+                        RunExample(SrsCreds.FromSettings(), Console.Out);
+                        return 0;
+                    default:
+                        Console.Error.WriteLine("usage: DisasterRecovery.exe srs-service [url] | example");
+                        return 2;
+                }
+            }
+            catch (Exception ex)
+            {
+                Console.Error.WriteLine(ex.Message);
+                return 1;
+            }
+        }
+
+        private static int RunService(string url)
+        {
+            using (var host = new SrsServiceHost(url))
+            {
+                host.Start();
+                Console.WriteLine("SRS service stand-in listening on " + url);
+                Thread.Sleep(Timeout.Infinite);
+            }
+
+            return 0;
+        }
+
+        /// <summary>
+        /// Calls each part of the REST client once against the service and prints what it answers.
+        /// </summary>
+        public static void RunExample(SrsCreds srsCreds, System.IO.TextWriter output)
+        {
+            string siteId = "example-site-" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            string jobId = Site.CreateSite(new SiteCreationInformation { SiteId = siteId, FriendlyName = "Example site" }, srsCreds);
+            output.WriteLine("Created site {0} (job {1})", siteId, jobId);
+
+            List<DraSignature> dras = Site.GetDraSignaturesInSite(siteId, srsCreds);
+            output.WriteLine("DRAs in site: {0}", dras.Count);
+            dras.ForEach(d => output.WriteLine("  {0} on {1}", d.DraId, d.MachineName));
+
+            var layout = new DraFabricLayout();
+            layout.Clouds.Add(new CloudInformation { Id = "example-cloud" });
+            FabricLayout.UpdateFabricLayout(new DraFabricLayoutUpdate { AddOrUpdate = layout }, srsCreds);
+            output.WriteLine("Fabric layout clouds: {0}", string.Join(", ", FabricLayout.GetFabricLayout(srsCreds).Clouds));
+
+            ResourceSetting.UpdateFeedbackForResource(new ResourceSettingDetails { Name = "ExampleSetting", Value = DateTime.UtcNow.ToString("o") }, srsCreds);
+            output.WriteLine("Resource setting ExampleSetting = {0}", ResourceSetting.GetFeedbackForResource("ExampleSetting", srsCreds).Value);
+
+            string configServerJob = BrimeDor.CreateConfigSever(new CreateConfigServerInput { ConfigServerName = "example-cs" }, srsCreds);
+            output.WriteLine("Configuration server created (job {0}); vCenters in subscription: {1}", configServerJob, BrimeDor.EnumerateAllVCentersInSubscription(srsCreds).Count);
+        }
+    }
+}
