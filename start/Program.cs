@@ -5,6 +5,8 @@ namespace DisasterRecovery
     using System.Threading;
     using SrsDataContract;
     using SrsDataContract.Dra;
+    using SrsErrorHandling;
+    using SrsReplicationProviders;
     using SrsRestApiClientLib;
     using SrsServiceStandIn;
 
@@ -27,8 +29,12 @@ namespace DisasterRecovery
                     case "example":
                         RunExample(SrsCreds.FromSettings(), Console.Out);
                         return 0;
+                    case "dra" when args.Length == 3:
+                        DRAJob job = RunDraJob(args[1], System.IO.File.ReadAllText(args[2]), SrsCreds.FromSettings(), Console.Error);
+                        PrintJob(job, Console.Out);
+                        return job.jobStatus == "Success" ? 0 : 1;
                     default:
-                        Console.Error.WriteLine("usage: DisasterRecovery.exe srs-service [url] | example");
+                        Console.Error.WriteLine("usage: DisasterRecovery.exe srs-service [url] | example | dra <job name> <input file>");
                         return 2;
                 }
             }
@@ -49,6 +55,37 @@ namespace DisasterRecovery
             }
 
             return 0;
+        }
+
+        /// <summary>
+        /// Runs one DRA job on the VMware fabric adapter and the replication provider, as the agent
+        /// runs a job that the service hands it; the job then holds its output and errors.
+        /// </summary>
+        public static DRAJob RunDraJob(string jobName, string input, SrsCreds srsCreds, System.IO.TextWriter trace)
+        {
+            var adapter = new FabricAdapter.VMware.VMwareFabricAdapter();
+            adapter.TraceRecordWritten += Dra.Diagnostics.TraceWriter.To(trace);
+            var dra = new Dra.Dra(adapter, new ReplicationProviderStandIn(), srsCreds);
+            DRAJob job = SrsUtils.DraJobInput.Create(Guid.NewGuid().ToString(), jobName, input);
+            dra.RunJob(job);
+            return job;
+        }
+
+        public static void PrintJob(DRAJob job, System.IO.TextWriter output)
+        {
+            output.WriteLine("Job {0}: {1}", job.jobName, job.jobStatus);
+            if (!string.IsNullOrEmpty(job.output))
+            {
+                DraJobParameter jobOutput = DraJobParameter.Deserialize(job.output);
+                output.WriteLine("Output: {0}", Newtonsoft.Json.JsonConvert.SerializeObject(jobOutput.GetProperty("Output")));
+                output.WriteLine("Replication provider output: {0}", jobOutput.GetProperty("ReplicationProviderOutput"));
+            }
+
+            if (!string.IsNullOrEmpty(job.errors))
+            {
+                (Dra.ExtensionMethods.GetErrors(job)?.ErrorList ?? new List<DraJobError>()).ForEach(e => output.WriteLine("Error: {0}", DraJobErrorText.Describe(e)));
+                output.WriteLine("Replication provider errors: {0}", DraJobParameter.Deserialize(job.errors).GetProperty("ReplicationProviderErrors"));
+            }
         }
 
         /// <summary>
