@@ -1,8 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.Diagnostics.CodeAnalysis;
-using Microsoft.DisasterRecovery.SrsFabricManagers;
-using Microsoft.DisasterRecovery.SrsDataContract.Dra;
+using SrsFabricManagers;
+using SrsDataContract.Dra;
 
 /// <summary>
 ///      Implementation of <see cref="IVirtualMachine" /> supporting only basic properties and method invocations.

@@ -5,7 +5,12 @@ namespace Dra
 
     public enum DraErrorCode
     {
-        CredentialsNotFound = 3001
+        CredentialsNotFound = 3001,
+
+        /// <summary>
+        /// The BrimeDor configuration server failed an update (BrimeDorProviderErrorCode.ServiceLevelError).
+        /// </summary>
+        ServiceLevelError_Update = 3002
     }
 
     /// <summary>

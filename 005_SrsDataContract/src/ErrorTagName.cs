@@ -11,6 +11,7 @@ namespace SrsDataContract
         SourceErrorCode,
         SourceErrorCodeName,
         SourceErrorHashCode,
-        IsHealthErrorCustomerResolvable
+        IsHealthErrorCustomerResolvable,
+        ErrorOwner
     }
 }

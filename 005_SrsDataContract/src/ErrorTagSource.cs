@@ -30,6 +30,7 @@ namespace SrsDataContract
         VMwareClient,
         PushInstaller,
         RcmReprotectAgent,
-        MigrateHub
+        MigrateHub,
+        Provider
     }
 }

@@ -49,6 +49,12 @@ public enum InfrastructureTypes
     Secondary,
 }
 
+public enum DiscoveryTypes
+{
+    vCenter = 0,
+    Physical,
+}
+
 public enum PlanType
 {
     Protection = 0,

@@ -2,7 +2,7 @@ namespace FabricAdapter
 {
     using System;
     using System.Diagnostics.CodeAnalysis;
-    using Microsoft.DisasterRecovery.SrsFabricManagers;
+    using SrsFabricManagers;
 
     /// <summary>
     ///     Environment Change class that maintains the registration with the monitor

@@ -7,7 +7,7 @@ namespace FabricAdapter
     using System.Resources;
     using System.Text;
     using System.Text.RegularExpressions;
-    using Microsoft.DisasterRecovery.SrsDataContract;
+    using SrsDataContract;
 
     /// <summary>
     ///     Base class for adapter exception
