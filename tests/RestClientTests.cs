@@ -92,12 +92,12 @@ namespace DisasterRecovery.Tests
         [Fact]
         public void VCenterIsDiscoveredOnAConfigurationServer()
         {
-            string jobId = BrimeDor.CreateConfigSever(new CreateConfigServerInput(), this.service.Creds);
+            string jobId = SrsRestApiClientLib.BrimeDor.CreateConfigSever(new CreateConfigServerInput(), this.service.Creds);
             string fabricId = this.service.Host.Operations.GetSrsJobDetails(jobId).Output;
 
-            BrimeDor.DiscoverVCenter(fabricId, "vcenter.local", this.service.Creds);
+            SrsRestApiClientLib.BrimeDor.DiscoverVCenter(fabricId, "vcenter.local", this.service.Creds);
 
-            Assert.Contains(BrimeDor.EnumerateAllVCentersInSubscription(this.service.Creds), v => v.FabricId == fabricId && v.Name == "vcenter.local");
+            Assert.Contains(SrsRestApiClientLib.BrimeDor.EnumerateAllVCentersInSubscription(this.service.Creds), v => v.FabricId == fabricId && v.Name == "vcenter.local");
         }
 
         [Fact]
