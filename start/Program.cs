@@ -1,3 +1,5 @@
+[assembly: System.Runtime.CompilerServices.InternalsVisibleTo("DisasterRecovery.Tests")]
+
 namespace DisasterRecovery
 {
     using System;
