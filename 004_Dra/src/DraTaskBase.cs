@@ -12,9 +12,12 @@ namespace Dra
     /// </summary>
     public abstract class DraTaskBase : IDraTask
     {
-        protected DraTaskBase(Dra dra)
+        private readonly bool skipUploadToJobLog;
+
+        protected DraTaskBase(Dra dra, bool skipUploadToJobLog = false)
         {
             this.Dra = dra;
+            this.skipUploadToJobLog = skipUploadToJobLog;
         }
 
         public Dra Dra { get; }
@@ -38,8 +41,6 @@ namespace Dra
         {
             return new TraceHelper(this.Dra, TraceHelper.GetCallerInfo(sourceName, sourceFilePath, sourceLineNumber), this.skipUploadToJobLog);
         }
-
-        internal bool skipUploadToJobLog;
     }
 
     /// <summary>
@@ -49,10 +50,9 @@ namespace Dra
     public abstract class DraJobTaskBase : DraTaskBase
     {
         protected DraJobTaskBase(Dra dra, DRAJob draJob, bool skipUploadToJobLog)
-            : base(dra)
+            : base(dra, skipUploadToJobLog)
         {
             this.DraJob = draJob;
-            this.skipUploadToJobLog = skipUploadToJobLog;
         }
 
         public DRAJob DraJob { get; }

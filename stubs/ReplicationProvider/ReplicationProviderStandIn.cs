@@ -17,41 +17,38 @@ namespace SrsReplicationProviders
     {
         public PluginActionResult PreValidateFailover(string id, string providerInput, out string outputBlob, out string errorBlob)
         {
-            return Validate(providerInput, vm => vm.State != "Replicating" ? "is not replicating" : vm.LastRecoveryPointUtc == null ? "has no recovery point" : null, out outputBlob, out errorBlob);
+            return Process(providerInput, vm => vm.State != "Replicating" ? "is not replicating" : vm.LastRecoveryPointUtc == null ? "has no recovery point" : null, null, out outputBlob, out errorBlob);
         }
 
         public PluginActionResult PreValidateUnplannedFailover(string id, string providerInput, out string outputBlob, out string errorBlob)
         {
-            return Validate(providerInput, vm => vm.LastRecoveryPointUtc == null ? "has no recovery point" : null, out outputBlob, out errorBlob);
+            return Process(providerInput, vm => vm.LastRecoveryPointUtc == null ? "has no recovery point" : null, null, out outputBlob, out errorBlob);
         }
 
         public PluginActionResult GetReplicationState(object draInput, string providerInput, out string outputBlob, out string errorBlob)
         {
-            List<ReplicatedVmState> vms = JsonConvert.DeserializeObject<List<ReplicatedVmState>>(providerInput);
             DateTime now = DateTime.UtcNow;
-            vms.ForEach(vm => vm.ReplicationLagSeconds = vm.LastRecoveryPointUtc == null ? (double?)null : Math.Round((now - vm.LastRecoveryPointUtc.Value).TotalSeconds));
-            outputBlob = JsonConvert.SerializeObject(vms);
-            errorBlob = null;
-            return PluginActionResult.Succeeded;
+            return Process(providerInput, vm => null, vm => vm.ReplicationLagSeconds = vm.LastRecoveryPointUtc == null ? (double?)null : Math.Round((now - vm.LastRecoveryPointUtc.Value).TotalSeconds), out outputBlob, out errorBlob);
         }
 
         public PluginActionResult PrepareMultipleVmsForFailback(string providerInput, out string outputBlob, out string errorBlob)
         {
-            PluginActionResult result = Validate(providerInput, vm => vm.State != "FailedOver" ? "is not failed over" : null, out outputBlob, out errorBlob);
-            if (result == PluginActionResult.Succeeded)
-            {
-                List<ReplicatedVmState> vms = JsonConvert.DeserializeObject<List<ReplicatedVmState>>(outputBlob);
-                vms.ForEach(vm => vm.State = "FailbackPrepared");
-                outputBlob = JsonConvert.SerializeObject(vms);
-            }
-
-            return result;
+            return Process(providerInput, vm => vm.State != "FailedOver" ? "is not failed over" : null, vm => vm.State = "FailbackPrepared", out outputBlob, out errorBlob);
         }
 
-        private static PluginActionResult Validate(string providerInput, Func<ReplicatedVmState, string> fault, out string outputBlob, out string errorBlob)
+        /// <summary>
+        /// Checks each VM of the input for a fault; when none has one, applies the change to each.
+        /// The output is the VMs' states, the errors one line a faulty VM.
+        /// </summary>
+        private static PluginActionResult Process(string providerInput, Func<ReplicatedVmState, string> fault, Action<ReplicatedVmState> change, out string outputBlob, out string errorBlob)
         {
             List<ReplicatedVmState> vms = JsonConvert.DeserializeObject<List<ReplicatedVmState>>(providerInput ?? "[]") ?? new List<ReplicatedVmState>();
-            List<string> errors = vms.Where(vm => fault(vm) != null).Select(vm => vm.VmId + " " + fault(vm)).ToList();
+            List<string> errors = vms.Select(vm => new { vm.VmId, Fault = fault(vm) }).Where(e => e.Fault != null).Select(e => e.VmId + " " + e.Fault).ToList();
+            if (errors.Count == 0 && change != null)
+            {
+                vms.ForEach(change);
+            }
+
             outputBlob = JsonConvert.SerializeObject(vms);
             errorBlob = errors.Count > 0 ? JsonConvert.SerializeObject(errors) : null;
             return errors.Count > 0 ? PluginActionResult.Failed : PluginActionResult.Succeeded;

@@ -18,11 +18,8 @@ namespace FabricAdapter.VMware
 
     public class FabricManagement : IDraFabricManagement
     {
-        private readonly IDraFabricAdapter adapter;
-
         public FabricManagement(IDraFabricAdapter adapter)
         {
-            this.adapter = adapter;
         }
     }
 
@@ -41,7 +38,7 @@ namespace FabricAdapter.VMware
         public string DraName => Environment.MachineName;
         public AuthenticationSettingsBase AuthSettings { get; set; }
         public string IdMgmtUri { get; set; }
-        public string SRSUri { get; set; } = Setting("SRS_SERVICE_URL");
+        public string SRSUri { get; set; } = Setting(SrsRestApiClientLib.SrsCreds.ServiceUrlSetting);
         public X509Certificate2 AuthCertificate => null;
         public string AuthCertificateThumbprint => null;
         public string DraVersion => typeof(Settings).Assembly.GetName().Version.ToString();
