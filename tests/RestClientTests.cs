@@ -101,6 +101,43 @@ namespace DisasterRecovery.Tests
         }
 
         [Fact]
+        public void ProcessServerAndConnectivityTypeAreKeptUnderTheConfigurationServer()
+        {
+            string fabricId = SrsRestApiClientLib.BrimeDor.CreateConfigSeverAsync(new CreateConfigServerInput { ConnectivityType = "Private" }, this.service.Creds).Output;
+            string processServerId = SrsRestApiClientLib.BrimeDor.CreateProcessServerAsync(new CreateProcessServerInput { ConfigServerId = fabricId, ProcessServerName = "ps-1" }, this.service.Creds).Output;
+            SrsRestApiClientLib.BrimeDor.SetProcessServerNatIp(fabricId, "{ \"HostId\": \"" + processServerId + "\", \"NatIpAddress\": \"203.0.113.5\" }", this.service.Creds);
+
+            SrsRestApiClientLib.BrimeDor.SetConfigServerConnectivityType(fabricId, "PublicIp", this.service.Creds);
+
+            Assert.Equal("PublicIp", SrsRestApiClientLib.BrimeDor.GetConfigServerConnectivityDetails(fabricId, this.service.Creds).ConnectivityType);
+            var ex = Assert.Throws<ClientLibException>(() => SrsRestApiClientLib.BrimeDor.SetProcessServerNatIp(fabricId, "{ \"HostId\": \"ps-9\" }", this.service.Creds));
+            Assert.Equal("Process server 'ps-9' was not found.", ex.Message);
+        }
+
+        [Fact]
+        public void E2EFabricReportSetsTheSubscriptionStateUntilUnregistered()
+        {
+            string fabricId = SrsRestApiClientLib.BrimeDor.RegisterE2EBrimedorFabricAsync(new BrimeDorE2ERegistrationInformation { FabricId = "e2e-1", FriendlyName = "E2E" }, this.service.Creds).Output;
+            SrsRestApiClientLib.BrimeDor.ReportE2EBrimeDorFabricDataToSrs(fabricId, new BrimeDorE2EFabricDetails { E2EProtectedVmCount = 2 }, this.service.Creds);
+
+            Assert.Equal("Protected", SrsRestApiClientLib.BrimeDor.GetE2EBrimeDorSubscriptionDetails(this.service.Creds).SubscriptionState);
+
+            SrsRestApiClientLib.BrimeDor.UnRegisterE2EBrimedorFabric(fabricId, this.service.Creds);
+            Assert.Equal("NotRegistered", SrsRestApiClientLib.BrimeDor.GetE2EBrimeDorSubscriptionDetails(this.service.Creds).SubscriptionState);
+            Assert.Throws<ClientLibException>(() => SrsRestApiClientLib.BrimeDor.ReportE2EBrimeDorFabricDataToSrs(fabricId, new BrimeDorE2EFabricDetails(), this.service.Creds));
+        }
+
+        [Fact]
+        public void ServerErrorGivesTheServiceMessage()
+        {
+            var ex = Assert.Throws<ClientLibException>(() => SrsRestApiClientLib.BrimeDor.SetProcessServerNatIp("cs-1", "not json", this.service.Creds));
+
+            Assert.Equal("InternalError", ex.ErrorCode);
+            Assert.Equal(HttpStatusCode.InternalServerError.ToString(), ex.HttpResponseStatusCode);
+            Assert.StartsWith("Unexpected character encountered while parsing value", ex.Message);
+        }
+
+        [Fact]
         public void UnknownIdGivesTheServiceError()
         {
             var ex = Assert.Throws<ClientLibException>(() => Site.GetKekDetailsForSite("no-such-site", this.service.Creds));

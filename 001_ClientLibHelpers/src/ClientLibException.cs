@@ -11,6 +11,7 @@ namespace ClientLibHelpers
     /// <summary>
     /// Represents the exception that occurs while interacting with a TSM service
     /// </summary>
+    [Serializable]
     public class ClientLibException : Exception
     {
         /// <summary>

@@ -39,6 +39,7 @@ namespace ClientLibHelpers
                 try
                 {
                     xReader = reply.CreateBufferedCopy(int.MaxValue).CreateMessage().GetReaderAtBodyContents();
+                    xReader.MoveToContent();
                 }
                 catch (Exception ex)
                 {

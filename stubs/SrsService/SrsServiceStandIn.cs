@@ -3,7 +3,9 @@
  * machine (HttpListener), routes each request by the UriTemplate and method that ISrsRestApi gives
  * the operation, and serves only the operations that Site, FabricLayout, ProtectedEntityFabricConfig,
  * ResourceSetting and BrimeDor call. State (sites, DRAs, fabric layout, protected-entity
- * configuration, resource settings, vCenters, fabrics and jobs) is kept in memory. Jobs start as
+ * configuration, resource settings, vCenters, configuration servers with their process servers,
+ * master targets and connectivity type, E2E fabrics with their reported details, protected physical
+ * machines, mobility-service pushes per VM, and jobs) is kept in memory. Jobs start as
  * InProgress and end as Completed at their next poll. An unknown id is answered with HTTP 404 and an
  * SrsError body; an operation that the stand-in does not serve is answered with HTTP 501.
  */
@@ -20,6 +22,8 @@ namespace SrsServiceStandIn
     using System.ServiceModel.Web;
     using System.Threading;
     using System.Xml;
+    using FabricAdapter;
+    using Newtonsoft.Json;
     using SrsDataContract;
     using SrsDataContract.Dra;
 
@@ -53,7 +57,10 @@ namespace SrsServiceStandIn
         private readonly Dictionary<string, FabricProtectedEntitySignature> protectedEntities = new Dictionary<string, FabricProtectedEntitySignature>();
         private readonly Dictionary<string, string> settings = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
         private readonly Dictionary<string, VCenterDetails> vCenters = new Dictionary<string, VCenterDetails>();
-        private readonly Dictionary<string, string> fabrics = new Dictionary<string, string>();
+        private readonly Dictionary<string, ConfigurationServer> fabrics = new Dictionary<string, ConfigurationServer>();
+        private readonly Dictionary<string, BrimeDorE2EFabricDetails> e2eFabrics = new Dictionary<string, BrimeDorE2EFabricDetails>();
+        private readonly Dictionary<string, List<BrimeDorUpdateMobilityServiceInput>> mobilityServicePushes = new Dictionary<string, List<BrimeDorUpdateMobilityServiceInput>>();
+        private readonly string subscriptionId = Guid.NewGuid().ToString();
 
         /// <summary>
         /// Registers a DRA in a site, as a DRA registration does.
@@ -230,7 +237,13 @@ namespace SrsServiceStandIn
             lock (this.sync)
             {
                 string fabricId = Guid.NewGuid().ToString();
-                this.fabrics[fabricId] = configServerDetails.ToString();
+                this.fabrics[fabricId] = new ConfigurationServer
+                {
+                    HostId = fabricId,
+                    HostName = configServerDetails.ConfigServerName,
+                    IpAddress = configServerDetails.IpAddress,
+                    ConnectivityType = configServerDetails.ConnectivityType,
+                };
                 return this.NewJob("CreateConfigServer", fabricId);
             }
         }
@@ -285,6 +298,155 @@ namespace SrsServiceStandIn
             lock (this.sync)
             {
                 return this.vCenters.Values.ToList();
+            }
+        }
+
+        /// <summary>
+        /// Sets a process server's NAT IP; the blob is a SetPsNatIpInput (JSON) naming the process server.
+        /// </summary>
+        public SrsJobDetails SetProcessServerNatIp(string configurationServerId, string inputBlob)
+        {
+            var input = JsonConvert.DeserializeObject<SetPsNatIpInput>(inputBlob);
+            lock (this.sync)
+            {
+                ProcessServer processServer = this.FindFabric(configurationServerId).ProcessServers.FirstOrDefault(p => p.HostId == input.HostId);
+                if (processServer == null)
+                {
+                    throw NotFound("Process server", input.HostId);
+                }
+
+                processServer.PsNatIp = input.NatIpAddress;
+                return this.NewJob("SetProcessServerNatIp", input.HostId);
+            }
+        }
+
+        public SrsJobDetails CreateProcessServer(CreateProcessServerInput processServerDetails)
+        {
+            lock (this.sync)
+            {
+                var processServer = new ProcessServer { HostId = Guid.NewGuid().ToString(), HostName = processServerDetails.ProcessServerName, IpAddress = processServerDetails.IpAddress };
+                this.FindFabric(processServerDetails.ConfigServerId).ProcessServers.Add(processServer);
+                return this.NewJob("CreateProcessServer", processServer.HostId);
+            }
+        }
+
+        public SrsJobDetails CreateMasterTarget(CreateMasterTargetInput masterTargetDetails)
+        {
+            lock (this.sync)
+            {
+                var masterTarget = new MasterTarget { HostId = Guid.NewGuid().ToString(), HostName = masterTargetDetails.MasterTargetName, IpAddress = masterTargetDetails.IpAddress, OsType = masterTargetDetails.OsType.ToString() };
+                this.FindFabric(masterTargetDetails.ConfigServerId).MasterTargets.Add(masterTarget);
+                return this.NewJob("CreateMasterTarget", masterTarget.HostId);
+            }
+        }
+
+        public ConfigServerConnectivityDetails GetConfigServerConnectivityDetails(string configurationServerId)
+        {
+            lock (this.sync)
+            {
+                ConfigurationServer configServer = this.FindFabric(configurationServerId);
+                return new ConfigServerConnectivityDetails
+                {
+                    ConnectivityType = configServer.ConnectivityType,
+                    MasterTargetDetails = configServer.MasterTargets.Select(m => new MasterTargetConnectivityDetails { Id = m.HostId, Name = m.HostName, PrivateIpAddress = m.IpAddress }).ToList(),
+                };
+            }
+        }
+
+        public SrsJobDetails SetConfigServerConnectivityType(string configurationServerId, string inputBlob)
+        {
+            lock (this.sync)
+            {
+                this.FindFabric(configurationServerId).ConnectivityType = inputBlob;
+                return this.NewJob("SetConfigServerConnectivityType", configurationServerId);
+            }
+        }
+
+        public SrsJobDetails RegisterE2EBrimedorFabric(BrimeDorE2ERegistrationInformation fabricInformation)
+        {
+            lock (this.sync)
+            {
+                string fabricId = string.IsNullOrEmpty(fabricInformation.FabricId) ? Guid.NewGuid().ToString() : fabricInformation.FabricId;
+                this.e2eFabrics[fabricId] = new BrimeDorE2EFabricDetails { FabricId = fabricId, FriendlyName = fabricInformation.FriendlyName };
+                return this.NewJob("RegisterE2EBrimedorFabric", fabricId);
+            }
+        }
+
+        public SrsJobDetails ReportE2EBrimeDorFabricDataToSrs(string fabricId, BrimeDorE2EFabricDetails fabricDetails)
+        {
+            lock (this.sync)
+            {
+                if (!this.e2eFabrics.ContainsKey(fabricId))
+                {
+                    throw NotFound("E2E fabric", fabricId);
+                }
+
+                fabricDetails.FabricId = fabricId;
+                this.e2eFabrics[fabricId] = fabricDetails;
+                return this.NewJob("ReportE2EBrimeDorFabricDataToSrs", fabricId);
+            }
+        }
+
+        public SrsJobDetails UnRegisterE2EBrimedorFabric(string fabricId)
+        {
+            lock (this.sync)
+            {
+                if (!this.e2eFabrics.Remove(fabricId))
+                {
+                    throw NotFound("E2E fabric", fabricId);
+                }
+
+                return this.NewJob("UnRegisterE2EBrimedorFabric", fabricId);
+            }
+        }
+
+        /// <summary>
+        /// The subscription is NotRegistered without E2E fabrics, Protected once a fabric reports a
+        /// protected VM, and Registered otherwise.
+        /// </summary>
+        public BrimeDorE2ESubscriptionDetails GetE2EBrimeDorSubscriptionDetails()
+        {
+            lock (this.sync)
+            {
+                string state = this.e2eFabrics.Count == 0 ? "NotRegistered" : this.e2eFabrics.Values.Any(f => f.E2EProtectedVmCount > 0) ? "Protected" : "Registered";
+                return new BrimeDorE2ESubscriptionDetails { SubscriptionId = this.subscriptionId, SubscriptionState = state };
+            }
+        }
+
+        public SrsJobDetails PushUpdateMobilityService(string configurationServerId, string containerId, string vmId, BrimeDorUpdateMobilityServiceInput updateMobilityServiceInput)
+        {
+            lock (this.sync)
+            {
+                this.FindFabric(configurationServerId);
+                FabricProtectedEntitySignature vm;
+                if (vmId == null || !this.protectedEntities.TryGetValue(vmId, out vm) || vm.FabricId != configurationServerId)
+                {
+                    throw NotFound("VM", vmId);
+                }
+
+                List<BrimeDorUpdateMobilityServiceInput> pushes;
+                if (!this.mobilityServicePushes.TryGetValue(vmId, out pushes))
+                {
+                    this.mobilityServicePushes[vmId] = pushes = new List<BrimeDorUpdateMobilityServiceInput>();
+                }
+
+                pushes.Add(updateMobilityServiceInput);
+                return this.NewJob("PushUpdateMobilityService", vmId);
+            }
+        }
+
+        /// <summary>
+        /// Protects a physical machine on a configuration server: it becomes a protected entity of
+        /// the server, in the cloud given, under its friendly name.
+        /// </summary>
+        public SrsJobDetails DiscoverAndProtectPhysicalMachine(string vmmId, string cloudId, string friendlyName, string profileId, string replicationProviderId, string fabricAdapterBlob, string providerBlob)
+        {
+            lock (this.sync)
+            {
+                this.FindFabric(vmmId);
+                var machine = new FabricProtectedEntitySignature { FabricId = vmmId, ContainerId = cloudId, Id = Guid.NewGuid().ToString(), FabricManagedId = friendlyName };
+                this.protectedEntities[machine.Id] = machine;
+                return this.NewJob("DiscoverAndProtectPhysicalMachine", machine.Id);
             }
         }
 
@@ -382,12 +544,15 @@ namespace SrsServiceStandIn
             return dra;
         }
 
-        private void FindFabric(string fabricId)
+        private ConfigurationServer FindFabric(string fabricId)
         {
-            if (fabricId == null || !this.fabrics.ContainsKey(fabricId))
+            ConfigurationServer configServer;
+            if (fabricId == null || !this.fabrics.TryGetValue(fabricId, out configServer))
             {
                 throw NotFound("Configuration server", fabricId);
             }
+
+            return configServer;
         }
     }
 
@@ -478,8 +643,8 @@ namespace SrsServiceStandIn
             }
             catch (Exception ex)
             {
-                var error = (ex as TargetInvocationException)?.InnerException as ServiceErrorException ?? ex as ServiceErrorException
-                    ?? new ServiceErrorException(HttpStatusCode.InternalServerError, "InternalError", ex.ToString());
+                Exception cause = (ex as TargetInvocationException)?.InnerException ?? ex;
+                var error = cause as ServiceErrorException ?? new ServiceErrorException(HttpStatusCode.InternalServerError, "InternalError", cause.Message);
                 response.StatusCode = (int)error.Status;
                 Write(response, typeof(SrsError), new SrsError(error.ErrorCode, error.Message, "The id is not known to the service.", "Use an id that the service returned.", Guid.NewGuid().ToString()));
             }
