@@ -4,10 +4,13 @@ namespace DisasterRecovery
 {
     using System;
     using System.Collections.Generic;
+    using System.Management;
     using System.Threading;
     using SrsDataContract;
     using SrsDataContract.Dra;
     using SrsErrorHandling;
+    using SrsFabricAdapter;
+    using SrsFabricManagers;
     using SrsReplicationProviders;
     using SrsRestApiClientLib;
     using SrsServiceStandIn;
@@ -35,8 +38,11 @@ namespace DisasterRecovery
                         DRAJob job = RunDraJob(args[1], System.IO.File.ReadAllText(args[2]), SrsCreds.FromSettings(), Console.Error);
                         PrintJob(job, Console.Out);
                         return job.jobStatus == "Success" ? 0 : 1;
+                    case "hyperv-replica" when args.Length == 4:
+                        RunHyperVReplica(args[1], ushort.Parse(args[2]), ushort.Parse(args[3]), Console.Out);
+                        return 0;
                     default:
-                        Console.Error.WriteLine("usage: DisasterRecovery.exe srs-service [url] | example | dra <job name> <input file>");
+                        Console.Error.WriteLine("usage: DisasterRecovery.exe srs-service [url] | example | dra <job name> <input file> | hyperv-replica <cluster name> <https port> <http port>");
                         return 2;
                 }
             }
@@ -71,6 +77,47 @@ namespace DisasterRecovery
             DRAJob job = SrsUtils.DraJobInput.Create(Guid.NewGuid().ToString(), jobName, input);
             dra.RunJob(job);
             return job;
+        }
+
+        /// <summary>
+        /// A single-host Hyper-V cluster on a WMI stand-in scope, with its replication service
+        /// associated to it (Msvm_HostedService).
+        /// </summary>
+        internal static FabricAdapter.SimpleClusterInstance CreateHyperVCluster(string clusterName)
+        {
+            var scope = new ManagementScope(@"\\" + clusterName + @"\root\virtualization\v2");
+            var cluster = new ManagementObject(scope, new ManagementPath("Msvm_ComputerSystem.Name=\"" + clusterName + "\""), null);
+            cluster["Name"] = clusterName;
+            cluster.Put();
+            var service = new ManagementObject(scope, new ManagementPath(WmiClassNames.ReplicationService + ".Name=\"vmms\""), null);
+            service["RecoveryServerEnabled"] = false;
+            service.Put();
+            var hostedService = new ManagementObject(scope, new ManagementPath(string.Format("Msvm_HostedService.Antecedent=\"{0}\",Dependent=\"{1}\"", cluster.Path.Path.Replace("\"", "\\\""), service.Path.Path.Replace("\"", "\\\""))), null);
+            hostedService["Antecedent"] = cluster.Path.Path;
+            hostedService["Dependent"] = service.Path.Path;
+            hostedService.Put();
+            return FabricAdapter.SimpleClusterInstance.GetInstance(cluster, clusterName, null);
+        }
+
+        /// <summary>
+        /// Configures the cluster's Hyper-V Replica server with the ports given, then cleans it up,
+        /// through the plug-in's subtasks, printing the replication service after each.
+        /// </summary>
+        private static void RunHyperVReplica(string clusterName, ushort httpsPort, ushort httpPort, System.IO.TextWriter output)
+        {
+            FabricAdapter.SimpleClusterInstance cluster = CreateHyperVCluster(clusterName);
+            Dra.Plugin.ClusterHyperVReplicaServerConfigurationSubtask.RunSubtask(null, cluster, httpsPort, httpPort);
+            PrintReplicationService(cluster, "Configured", output);
+            Dra.Plugin.ClusterHyperVReplicaServerConfigurationCleanupSubtask.RunSubtask(null, cluster);
+            PrintReplicationService(cluster, "Cleaned up", output);
+        }
+
+        private static void PrintReplicationService(IClusterComputerSystem cluster, string stage, System.IO.TextWriter output)
+        {
+            foreach (IInstance service in cluster.GetRelatedInstances(WmiClassNames.ReplicationService))
+            {
+                output.WriteLine("{0}: {1} RecoveryServerEnabled={2} HttpPort={3} HttpsPort={4}", stage, service.InstancePath, service["RecoveryServerEnabled"], service["HttpPort"], service["HttpsPort"]);
+            }
         }
 
         public static void PrintJob(DRAJob job, System.IO.TextWriter output)

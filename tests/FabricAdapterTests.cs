@@ -93,5 +93,20 @@ namespace DisasterRecovery.Tests
             Assert.False(resource.ContainsKey("Missing"));
             Assert.Throws<ManagementException>(() => resource.ExecuteMethod("TakeOffline", null));
         }
+
+        [Fact]
+        public void ReplicaServerSubtasksSetThePortsThenDisableTheServer()
+        {
+            SimpleClusterInstance cluster = Program.CreateHyperVCluster("cluster-1");
+
+            Dra.Plugin.ClusterHyperVReplicaServerConfigurationSubtask.RunSubtask(null, cluster, 8443, 8080);
+            IInstance service = Assert.Single(cluster.GetRelatedInstances(SrsFabricAdapter.WmiClassNames.ReplicationService, "Msvm_HostedService"));
+            Assert.Equal(new object[] { true, (ushort)8080, (ushort)8443 }, new[] { service["RecoveryServerEnabled"], service["HttpPort"], service["HttpsPort"] });
+
+            Dra.Plugin.ClusterHyperVReplicaServerConfigurationCleanupSubtask.RunSubtask(null, cluster);
+            service.Refresh();
+            Assert.Equal(false, service["RecoveryServerEnabled"]);
+            Assert.Empty(cluster.GetRelatedInstances(SrsFabricAdapter.WmiClassNames.ReplicationService, "Msvm_SettingsDefineState"));
+        }
     }
 }

@@ -2,6 +2,7 @@ namespace FabricAdapter
 {
     using System;
     using System.Collections.Generic;
+    using System.Linq;
     using System.Management;
     using SrsFabricManagers;
 
@@ -108,12 +109,17 @@ namespace FabricAdapter
 
         public List<IInstance> GetRelatedInstances(string relatedClass)
         {
-            throw new NotImplementedException(String.Format("GetRelatedInstances not supported by instance type '{0}'.", GetType().Name));
+            return ToInstances(this.WmiObjectExtended.GetRelated(relatedClass));
         }
 
         public List<IInstance> GetRelatedInstances(string relatedClass, string relationshipClass)
         {
-            throw new NotImplementedException(String.Format("GetRelatedInstances not supported by instance type '{0}'.", GetType().Name));
+            return ToInstances(this.WmiObjectExtended.GetRelated(relatedClass, relationshipClass, null, null, null, null, false, null));
+        }
+
+        private static List<IInstance> ToInstances(ManagementObjectCollection related)
+        {
+            return related.Cast<ManagementObject>().Select(o => (IInstance)new SimpleWmiInstance(o)).ToList();
         }
     }
 
