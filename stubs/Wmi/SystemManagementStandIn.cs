@@ -163,7 +163,7 @@ namespace System.Management
         {
             Func<string, string, bool> isOf = (path, className) => className == null || string.Equals(new ManagementPath(path).ClassName, className, StringComparison.OrdinalIgnoreCase);
             var related = new List<ManagementObject>();
-            foreach (KeyValuePair<string, Dictionary<string, object>> association in this.Scope.Repository.Where(a => isOf(a.Key, relationshipClass)).ToList())
+            foreach (KeyValuePair<string, Dictionary<string, object>> association in this.Scope.Repository.Where(a => isOf(a.Key, relationshipClass)))
             {
                 List<string> paths = association.Value.Values.OfType<string>().ToList();
                 if (paths.Contains(this.Path.Path, StringComparer.OrdinalIgnoreCase))
