@@ -143,7 +143,8 @@ namespace ClientLibHelpers
 
             string errMessage = string.Format(CultureInfo.InvariantCulture, @"Channel has faulted. This is unexpected. Channel state: {0}.", channel.State.ToString());
 
-            throw new ClientLibException(errMessage);
+            // The call that faulted the channel throws to its caller; an exception thrown here would not reach it.
+            System.Diagnostics.Trace.TraceError(errMessage);
         }
         #endregion
     }

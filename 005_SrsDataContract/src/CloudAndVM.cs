@@ -28,7 +28,7 @@ namespace SrsDataContract
             StringBuilder stringBuilder = new StringBuilder();
             stringBuilder.AppendLine("CloudId: " + this.CloudDetails.Id);
             stringBuilder.AppendLine("CloudName: " + this.CloudDetails.Name);
-            stringBuilder.AppendLine(this.RpCloudDetails.ToString());
+            stringBuilder.AppendLine(this.RpCloudDetails?.ToString());
             int count = 0;
             foreach (Entity vm in this.VMDetails)
             {
@@ -36,11 +36,11 @@ namespace SrsDataContract
                 stringBuilder.AppendLine("VmId" + count.ToString() + " : " + vm.Id);
                 stringBuilder.AppendLine("VmName" + count.ToString() + " : " + vm.Name);
             }
-            foreach (var vmOnRp in this.VmDetails)
+            foreach (var vmOnRp in this.VmDetails ?? new List<RpVmDetails>())
             {
                 stringBuilder.AppendLine(vmOnRp.ToString());
             }
-            foreach (var replicationGroup in this.FabricReplicationGroupDetails)
+            foreach (var replicationGroup in this.FabricReplicationGroupDetails ?? new List<RpFabricReplicationGroupDetails>())
             {
                 stringBuilder.AppendLine(replicationGroup.ToString());
             }

@@ -49,7 +49,7 @@ namespace SrsDataContract
             stringBuilder.AppendLine();
 
             stringBuilder.AppendLine("Storage array details");
-            if (this.StorageArrayDetails.Count > 0)
+            if (this.StorageArrayDetails != null && this.StorageArrayDetails.Count > 0)
             {
 
                 foreach (var storageArrayDetails in this.StorageArrayDetails)
@@ -65,9 +65,9 @@ namespace SrsDataContract
             stringBuilder.AppendLine("----------------------------");
             stringBuilder.AppendLine();
 
-            stringBuilder.AppendFormat("Pairing details (Total pairs: {0})", this.PairingDetails.Count);
+            stringBuilder.AppendFormat("Pairing details (Total pairs: {0})", this.PairingDetails?.Count ?? 0);
             stringBuilder.Append(Environment.NewLine);
-            if (this.PairingDetails.Count > 0)
+            if (this.PairingDetails != null && this.PairingDetails.Count > 0)
             {
                 int index = 0;
                 foreach (var pairingDetails in this.PairingDetails)

@@ -38,7 +38,7 @@ namespace SrsDataContract
             arrayDetails.AppendLine("ArrayUniqueId            : " + this.ArrayUniqueId);
             arrayDetails.AppendLine("ProtectionUnitId         : " + this.ProtectionUnitId);
             arrayDetails.AppendLine("Friendly Name            : " + this.FriendlyName);
-            if (this.PeerArrayUniqueIds.Count > 0)
+            if (this.PeerArrayUniqueIds != null && this.PeerArrayUniqueIds.Count > 0)
             {
                 arrayDetails.AppendLine("PeerArrayUniqueIds       : ");
                 foreach (string peerArrayUniqueId in this.PeerArrayUniqueIds)

@@ -131,7 +131,7 @@ namespace SrsDataContract
             stringBuilder.AppendLine("LastHeartBeatTime    : " + LastHBReceived.GetValueOrDefault().ToString());
             stringBuilder.AppendLine("ProtectedVmCount     : " + ProtectedVmCount.ToString());
             stringBuilder.AppendLine("AnyVmsBlockingPurge  : " + AnyVmsBlockingPurge.ToString());
-            stringBuilder.AppendLine("DraVersionDetails    : " + this.DraVersionDetails.ToString());
+            stringBuilder.AppendLine("DraVersionDetails    : " + this.DraVersionDetails?.ToString());
             stringBuilder.AppendLine("IsRefreshSupported   : " + IsRefreshSupported.ToString());
             stringBuilder.AppendLine("MachineName          : " + MachineName);
             stringBuilder.AppendLine("MachineId            : " + MachineId);

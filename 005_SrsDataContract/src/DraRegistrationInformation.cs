@@ -87,8 +87,8 @@ namespace SrsDataContract
             stringBuilder.AppendLine("MachineName                          : " + MachineName);
             stringBuilder.AppendLine("MachineId                            : " + MachineId);
             stringBuilder.AppendLine("BiosId                               : " + BiosId);
-            stringBuilder.AppendLine("AuthenticationIdentityInput          : " + AuthenticationIdentityInput.ToString());
-            stringBuilder.AppendLine("ResourceAccessIdentityInput          : " + ResourceAccessIdentityInput.ToString());
+            stringBuilder.AppendLine("AuthenticationIdentityInput          : " + AuthenticationIdentityInput?.ToString());
+            stringBuilder.AppendLine("ResourceAccessIdentityInput          : " + ResourceAccessIdentityInput?.ToString());
 
             if (DataPlaneAuthenticationIdentityInput != null)
             {

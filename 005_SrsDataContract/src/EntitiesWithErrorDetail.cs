@@ -67,7 +67,7 @@ namespace SrsDataContract
 
             sb.AppendLine("-------------------------------");
             sb.AppendLine("VM(s) with errors:");
-            if (VmErrorObjects.Count > 0)
+            if (VmErrorObjects != null && VmErrorObjects.Count > 0)
             {
                 VmErrorObjects.ForEach(v => { sb.AppendLine(v.ToString()); });
             }

@@ -54,7 +54,7 @@ namespace SrsDataContract
             sb.AppendLine("FailoverDirection: " + this.FailoverDirection.ToString());
             sb.AppendLine("SourceSiteOperationsForUFO: " + this.SourceSiteOperationsForUFO.ToString());
             sb.AppendLine("CreateRecoveryVmIfDoesntExist: " + this.CreateRecoveryVmIfDoesntExist.ToString());
-            sb.AppendLine("VMNetworkTypeForTestFailover: " + this.VMNetworkTypeForTestFailover.ToString());
+            sb.AppendLine("VMNetworkTypeForTestFailover: " + this.VMNetworkTypeForTestFailover?.ToString());
             sb.AppendLine("Comments: " + this.Comments);
             sb.AppendLine("SkipTestFailoverCleanup: " + this.SkipTestFailoverCleanup.ToString());
             return sb.ToString();

@@ -23,7 +23,7 @@ namespace SrsDataContract
 
             sb.AppendLine("List of clouds that the host belong too:");
 
-            foreach (HvHostCloudPairingStatusDetails tempCloudDetails in this.CloudStatusList)
+            foreach (HvHostCloudPairingStatusDetails tempCloudDetails in this.CloudStatusList ?? new List<HvHostCloudPairingStatusDetails>())
             {
                 sb.AppendLine(tempCloudDetails.ToString());
             }

@@ -32,7 +32,7 @@ namespace SrsDataContract
         {
             var stringBuilder = new StringBuilder();
             stringBuilder.AppendLine("ReplicationType: " + this.ReplicationType.ToString());
-            stringBuilder.AppendLine("Hyper-V VM ID: " + HyperVId.ToString());
+            stringBuilder.AppendLine("Hyper-V VM ID: " + HyperVId?.ToString());
             return stringBuilder.ToString();
         }
 

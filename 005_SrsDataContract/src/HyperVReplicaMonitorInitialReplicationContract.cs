@@ -50,7 +50,7 @@ namespace SrsDataContract
         {
             var stringBuilder = new StringBuilder();
             stringBuilder.AppendLine("ReplicationType: " + this.ReplicationType.ToString());
-            stringBuilder.AppendLine("Hyper-V VM ID: " + HyperVId.ToString());
+            stringBuilder.AppendLine("Hyper-V VM ID: " + HyperVId?.ToString());
             stringBuilder.AppendLine("InitialReplicationFolder: " + this.InitialReplicationFolder);
             stringBuilder.AppendLine("CheckSumFileName: " + this.CheckSumFileName);
             return stringBuilder.ToString();

@@ -1425,7 +1425,7 @@ namespace SrsDataContract
         /// </summary>
         [OperationContract]
         [WebInvoke(
-            UriTemplate = "subscriptions/vmm/{fabricId}/cloud/{containerId}/group/{groupId}/PurgeProtectedReplicationGroup",
+            UriTemplate = "subscriptions/vmm/{fabricId}/cloud/{containerId}/group/{groupId}/FailoverProtectedReplicationGroup",
             Method = "POST",
             BodyStyle = WebMessageBodyStyle.WrappedRequest)]
         [Throttling(OperationType = "SET")]

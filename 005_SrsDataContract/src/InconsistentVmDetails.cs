@@ -65,8 +65,8 @@ namespace SrsDataContract
             stringBuilder.AppendLine(base.ToString());
             stringBuilder.AppendLine($"VmName: {this.VmName}");
             stringBuilder.AppendLine($"CloudName: {this.CloudName}");
-            stringBuilder.AppendLine($"Details: {this.Details}");
-            stringBuilder.AppendLine($"ErrorIds: {this.ErrorIds}");
+            stringBuilder.AppendLine($"Details: {string.Join(", ", this.Details ?? new List<string>())}");
+            stringBuilder.AppendLine($"ErrorIds: {string.Join(", ", this.ErrorIds ?? new List<string>())}");
             return stringBuilder.ToString();
         }
     }

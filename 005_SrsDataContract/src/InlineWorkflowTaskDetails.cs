@@ -63,7 +63,7 @@ namespace SrsDataContract
             base.WriteTaskXml(writer, removeSecureContent);
 
             string wfIds = string.Empty;
-            foreach (string wfId in this.WorkflowIds)
+            foreach (string wfId in this.WorkflowIds ?? new List<string>())
             {
                 wfIds = string.Format("{0}{1};", wfIds, wfId);
             }

@@ -77,7 +77,7 @@ namespace SrsDataContract
         {
             StringBuilder strBuilder = new StringBuilder();
 
-            foreach (MonitoringProgressDetails item in MonitoringProgressDetailsContainer)
+            foreach (MonitoringProgressDetails item in MonitoringProgressDetailsContainer ?? new List<MonitoringProgressDetails>())
             {
                 strBuilder.AppendLine(item.ToString());
             }

@@ -21,6 +21,7 @@ namespace SrsDataContract
         /// <summary>
         /// Source event id
         /// </summary>
+        [DataMember]
         public string SourceId { get; set; }
 
         /// <summary>

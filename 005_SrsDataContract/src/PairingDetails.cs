@@ -115,7 +115,7 @@ namespace SrsDataContract
             }
 
             sb.AppendLine("ProfileDetails                  : ");
-            foreach (var pair in this.ProfileDetails)
+            foreach (var pair in this.ProfileDetails ?? new List<CloudPairingProfileDetails>())
             {
                 sb.Append(pair.ToString());
             }

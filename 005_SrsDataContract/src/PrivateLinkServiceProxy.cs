@@ -30,7 +30,7 @@ namespace SrsDataContract
             stringBuilder.AppendLine("Remote Private Endpoint Connection");
             stringBuilder.AppendLine();
             stringBuilder.AppendLine("---------------------------");
-            stringBuilder.AppendLine(RemotePrivateEndpointConnection.ToString());
+            stringBuilder.AppendLine(RemotePrivateEndpointConnection?.ToString());
 
             stringBuilder.AppendLine("---------------------------");
             stringBuilder.AppendLine();
@@ -100,12 +100,12 @@ namespace SrsDataContract
             StringBuilder stringBuilder = new StringBuilder();
             stringBuilder.AppendLine("Private Endpoint Connection Proxy Name    : " + PrivateEndpointProxyName);
             stringBuilder.AppendLine("Private Link Resource Type                : " + Type);
-            stringBuilder.AppendLine("Approval Stauts                           : ApprovalStatus");
+            stringBuilder.AppendLine("Approval Stauts                           : " + ApprovalStatus);
             stringBuilder.AppendLine("Remote Private Endpoint Id                :" + RemotePrivateEndpointId);
 
             stringBuilder.AppendLine("---------------------------");
             stringBuilder.AppendLine("Private Link Service Proxy");
-            stringBuilder.AppendLine(PrivateLinkServiceProxy.ToString());
+            stringBuilder.AppendLine(PrivateLinkServiceProxy?.ToString());
             stringBuilder.AppendLine("---------------------------");
 
             stringBuilder.AppendLine();
@@ -197,7 +197,7 @@ namespace SrsDataContract
         public override string ToString()
         {
             StringBuilder stringBuilder = new StringBuilder();
-            stringBuilder.AppendLine("Connection Status      : Status");
+            stringBuilder.AppendLine("Connection Status      : " + Status);
             stringBuilder.AppendLine("Action Required        : " + ActionsRequired);
             stringBuilder.AppendLine("Description            : " + Description);
             return stringBuilder.ToString();

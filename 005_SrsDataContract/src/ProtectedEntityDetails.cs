@@ -177,7 +177,7 @@ namespace SrsDataContract
             sb.AppendLine("LastUfoTime              : " + this.LastUfoTime.ToString());
             sb.AppendLine("LastTfoTime              : " + this.LastTfoTime.ToString());
             sb.AppendLine();
-            foreach (var err in this.HealthErrors)
+            foreach (var err in this.HealthErrors ?? new List<HealthErrorDetails>())
             {
                 sb.AppendLine("----------------------------");
                 sb.AppendLine("Health issue:");

@@ -206,12 +206,12 @@ namespace SrsDataContract
             sb.AppendLine("FabricId                 : " + this.FabricId);
             sb.AppendLine("ContainerId              : " + this.ContainerId);
             sb.AppendLine("ProtectionProfileId      : " + this.ProtectionProfileId);
-            sb.AppendLine("Active fabricId          : " + this.ActiveLocation.FabricId);
-            sb.AppendLine("Active containerId       : " + this.ActiveLocation.ContainerId);
+            sb.AppendLine("Active fabricId          : " + this.ActiveLocation?.FabricId);
+            sb.AppendLine("Active containerId       : " + this.ActiveLocation?.ContainerId);
             sb.AppendLine("FabricReplicationGroupId : " + this.FabricReplicationGroupId);
             sb.AppendLine("ArmResourceName          : " + this.ArmResourceName);
             string replicationProvider;
-            if (!knownReplicationProviders.TryGetValue(this.ReplicationProviderId, out replicationProvider))
+            if (this.ReplicationProviderId == null || !knownReplicationProviders.TryGetValue(this.ReplicationProviderId, out replicationProvider))
             {
                 replicationProvider = this.ReplicationProviderId;
             }
@@ -223,7 +223,7 @@ namespace SrsDataContract
                 Environment.NewLine);
             sb.AppendLine("IsSkewed                 : " + this.IsSkewed);
             sb.AppendLine();
-            foreach (HealthErrorDetails err in this.HealthErrors)
+            foreach (HealthErrorDetails err in this.HealthErrors ?? new List<HealthErrorDetails>())
             {
                 sb.AppendLine("----------------------------");
                 sb.AppendLine("Health issue:");

@@ -67,7 +67,7 @@ namespace SrsDataContract
             sb.AppendLine("SourceFabricProviderId: " + this.SourceFabricProviderId);
             sb.AppendLine("TargetFabricProviderId: " + this.TargetFabricProviderId);
             
-            foreach (string providerId in this.ReplicationProviderIds)
+            foreach (string providerId in this.ReplicationProviderIds ?? new System.Collections.Generic.List<string>())
             {
                 sb.AppendLine("\t" + providerId);
             }

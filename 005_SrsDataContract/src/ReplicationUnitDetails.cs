@@ -204,7 +204,7 @@ namespace SrsDataContract
             sb.AppendLine("LastUfoTime              : " + this.LastUfoTime);
             sb.AppendLine("LastTfoTime              : " + this.LastTfoTime);
             sb.AppendLine();
-            foreach (var err in this.HealthErrors)
+            foreach (var err in this.HealthErrors ?? new List<HealthErrorDetails>())
             {
                 sb.AppendLine("----------------------------");
                 sb.AppendLine("Health issue:");

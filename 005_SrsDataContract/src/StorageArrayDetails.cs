@@ -60,10 +60,10 @@ namespace SrsDataContract
 
         public override string ToString()
         {
-            string arrayPeerIds = this.PeerArrayObjectIds.Count == 0 ? "<None>" : string.Join(", ", this.PeerArrayObjectIds);
-            string arrayPeerUniqueIds = this.PeerArrayUniqueIds.Count == 0 ? "<None>" : string.Join(", ", this.PeerArrayUniqueIds);
+            string arrayPeerIds = this.PeerArrayObjectIds == null || this.PeerArrayObjectIds.Count == 0 ? "<None>" : string.Join(", ", this.PeerArrayObjectIds);
+            string arrayPeerUniqueIds = this.PeerArrayUniqueIds == null || this.PeerArrayUniqueIds.Count == 0 ? "<None>" : string.Join(", ", this.PeerArrayUniqueIds);
             string defaultRpoValue = this.DefaultRpoValue.HasValue ? this.DefaultRpoValue.Value.ToString() : "Not exposed";
-            string supportedRpoValues = this.SupportedRpoValues.Count == 0 ? "<None>" : string.Join(",", this.SupportedRpoValues);
+            string supportedRpoValues = this.SupportedRpoValues == null || this.SupportedRpoValues.Count == 0 ? "<None>" : string.Join(",", this.SupportedRpoValues);
 
             StringBuilder arrayDetails = new StringBuilder();
             arrayDetails.AppendLine("Name                     : " + this.FriendlyName);

@@ -22,8 +22,8 @@ namespace SrsDataContract
         {
             var sb = new StringBuilder();
 
-            sb.AppendLine("LogicalNetworks: " + this.LogicalNetworks.ToString());
-            sb.AppendLine("VMNetworks: " + this.VMNetworks.ToString());
+            sb.AppendLine("LogicalNetworks: " + string.Join(", ", this.LogicalNetworks));
+            sb.AppendLine("VMNetworks: " + string.Join(", ", this.VMNetworks));
 
             return sb.ToString();
         }

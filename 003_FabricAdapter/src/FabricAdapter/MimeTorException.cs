@@ -95,7 +95,7 @@ namespace FabricAdapter
         {
             get
             {
-                return this.GetErrorMessage(CultureInfo.InstalledUICulture.Name);
+                return this.GetErrorMessage(CultureInfo.CurrentUICulture.Name);
             }
         }
 

@@ -56,34 +56,34 @@ namespace SrsDataContract.Dra
             StringBuilder sb = new StringBuilder();
 
             sb.AppendLine("Clouds:");
-            this.Clouds.ForEach((i) => { sb.AppendLine(i.ToString()); });
+            this.Clouds?.ForEach((i) => { sb.AppendLine(i.ToString()); });
 
             sb.AppendLine("Hosts:");
-            this.Hosts.ForEach((i) => { sb.AppendLine(i.ToString()); });
+            this.Hosts?.ForEach((i) => { sb.AppendLine(i.ToString()); });
 
             sb.AppendLine("VirtualMachines:");
-            this.VirtualMachines.ForEach((i) => { sb.AppendLine(i.ToString()); });
+            this.VirtualMachines?.ForEach((i) => { sb.AppendLine(i.ToString()); });
 
             sb.AppendLine("StorageClassifications:");
-            this.StorageClassifications.ForEach((i) => { sb.AppendLine(i.ToString()); });
+            this.StorageClassifications?.ForEach((i) => { sb.AppendLine(i.ToString()); });
 
             sb.AppendLine("StorageArrays:");
-            this.StorageArrays.ForEach((i) => { sb.AppendLine(i.ToString()); });
+            this.StorageArrays?.ForEach((i) => { sb.AppendLine(i.ToString()); });
 
             sb.AppendLine("StoragePools:");
-            this.StoragePools.ForEach((i) => { sb.AppendLine(i.ToString()); });
+            this.StoragePools?.ForEach((i) => { sb.AppendLine(i.ToString()); });
 
             sb.AppendLine("Luns:");
-            this.Luns.ForEach((i) => { sb.AppendLine(i.ToString()); });
+            this.Luns?.ForEach((i) => { sb.AppendLine(i.ToString()); });
 
             sb.AppendLine("VmNetworks:");
-            this.VmNetworks.ForEach((i) => { sb.AppendLine(i.ToString()); });
+            this.VmNetworks?.ForEach((i) => { sb.AppendLine(i.ToString()); });
 
             sb.AppendLine("LogicalNetworks:");
-            this.LogicalNetworks.ForEach((i) => { sb.AppendLine(i.ToString()); });
+            this.LogicalNetworks?.ForEach((i) => { sb.AppendLine(i.ToString()); });
 
             sb.AppendLine("FabricReplicationGroups:");
-            this.FabricReplicationGroups.ForEach((i) => { sb.AppendLine(i.ToString()); });
+            this.FabricReplicationGroups?.ForEach((i) => { sb.AppendLine(i.ToString()); });
 
             return sb.ToString();
         }

@@ -16,7 +16,7 @@ namespace SrsDataContract.Dra
             System.Text.StringBuilder sb = new System.Text.StringBuilder();
 
             sb.AppendFormat("\nUpdateType: '{0}'.\n", this.UpdateType);
-            sb.AppendFormat("\nConfiguration\n{0}\n", this.Configuration.ToString());
+            sb.AppendFormat("\nConfiguration\n{0}\n", this.Configuration?.ToString());
             return sb.ToString();
         }
     }

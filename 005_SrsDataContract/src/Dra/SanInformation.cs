@@ -80,12 +80,12 @@ namespace SrsDataContract.Dra
             sb.AppendLine("Manufacturer:    " + this.Manufacturer);
             sb.AppendLine("Model:           " + this.Model);
             sb.AppendLine("UniqueId:        " + this.UniqueId);
-            sb.AppendLine("PeerArrayUniqueIds:        " + string.Join(",", this.PeerArrayUniqueIds.ToArray()));
-            sb.AppendLine("StorageArrayCapabilities:    " + string.Join(",", this.StorageArrayCapabilities));
+            sb.AppendLine("PeerArrayUniqueIds:        " + string.Join(",", this.PeerArrayUniqueIds?.ToArray() ?? new string[0]));
+            sb.AppendLine("StorageArrayCapabilities:    " + string.Join(",", this.StorageArrayCapabilities ?? new List<string>()));
 
             sb.AppendLine("----------------------------");
             sb.AppendLine("Supported RPOs");
-            if (this.SupportedRpoValues.Count == 0)
+            if (this.SupportedRpoValues == null || this.SupportedRpoValues.Count == 0)
             {
                 sb.AppendLine("<None>");
             }

@@ -305,13 +305,13 @@ namespace SrsDataContract.Dra
         public int AttributesToRefresh { get; set; }
 
         [DataMember]
-        private List<VmProtectionRequirementsInput> ProtectionRequirementsInputList { get; set; }
+        public List<VmProtectionRequirementsInput> ProtectionRequirementsInputList { get; set; }
     }
 
     [DataContract]
     public class RefreshVmAttributesOutput : BaseSrsDataContract
     {
         [DataMember]
-        private List<VmProtectionRequirementsOutput> ProtectionRequirementsOutputList { get; set; }
+        public List<VmProtectionRequirementsOutput> ProtectionRequirementsOutputList { get; set; }
     }
 }

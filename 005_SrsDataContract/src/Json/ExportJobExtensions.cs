@@ -286,7 +286,7 @@ namespace SrsDataContract.Json
                     foreach (var vmDetails in srsConsistencyCheckTaskDetails.VmDetails)
                     {
                         InconsistentVmDetails inconsistentVmDetails = new InconsistentVmDetails();
-                        inconsistentVmDetails.VmName = vmDetails.CloudName;
+                        inconsistentVmDetails.VmName = vmDetails.VmName;
                         inconsistentVmDetails.CloudName = vmDetails.CloudName;
                         inconsistentVmDetails.Details = vmDetails.Details;
                         inconsistentVmDetails.ErrorIds = vmDetails.ErrorIds;

@@ -81,7 +81,7 @@ namespace SrsDataContract.ProtectionState
 
         public override int GetHashCode()
         {
-            return ToString().GetHashCode();
+            return (this.ProtectionState, this.IsRelationshipReversed, this.TestFailoverState).GetHashCode();
         }
 
         public override string ToString()
