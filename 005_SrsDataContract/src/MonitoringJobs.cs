@@ -54,7 +54,7 @@ namespace SrsDataContract
             strBuilder.AppendLine("CloudName            : " + CloudName);
             strBuilder.AppendLine("ProviderId           : " + ReplicationProviderId);
             strBuilder.AppendLine("ProtectionProfileId  : " + ProtectionProfileId);
-            strBuilder.AppendLine("ProviderErrors       : " + (ProviderErrors == null ? null : string.Join(", ", ProviderErrors)));
+            strBuilder.AppendLine("ProviderErrors       : " + string.Join(", ", ProviderErrors ?? new Dictionary<string, string>()));
 
             return strBuilder.ToString();
         }

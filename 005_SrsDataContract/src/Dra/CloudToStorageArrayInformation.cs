@@ -39,7 +39,7 @@ namespace SrsDataContract.Dra
 
             sb.AppendLine($"ProtectionUnitId: {this.ProtectionUnitId}");
 
-            sb.AppendLine($"PeerArrayUniqueIds: {string.Join(",", this.PeerArrayUniqueIds?.ToArray() ?? new string[0])}");
+            sb.AppendLine($"PeerArrayUniqueIds: {string.Join(",", this.PeerArrayUniqueIds ?? new List<string>())}");
 
             return sb.ToString();
         }

@@ -80,7 +80,7 @@ namespace SrsDataContract.Dra
             sb.AppendLine("Manufacturer:    " + this.Manufacturer);
             sb.AppendLine("Model:           " + this.Model);
             sb.AppendLine("UniqueId:        " + this.UniqueId);
-            sb.AppendLine("PeerArrayUniqueIds:        " + string.Join(",", this.PeerArrayUniqueIds?.ToArray() ?? new string[0]));
+            sb.AppendLine("PeerArrayUniqueIds:        " + string.Join(",", this.PeerArrayUniqueIds ?? new List<string>()));
             sb.AppendLine("StorageArrayCapabilities:    " + string.Join(",", this.StorageArrayCapabilities ?? new List<string>()));
 
             sb.AppendLine("----------------------------");
