@@ -120,17 +120,16 @@ namespace ClientLibHelpers
 
             if (behaviors != null)
             {
-                foreach (IEndpointBehavior behaior in behaviors)
+                foreach (IEndpointBehavior behavior in behaviors)
                 {
-                    channelFactory.Endpoint.Behaviors.Add(behaior);
+                    channelFactory.Endpoint.Behaviors.Add(behavior);
                 }
             }
 
             // Create the channel
             TChannel channel = channelFactory.CreateChannel();
 
-            var c = (ICommunicationObject)channel; // ICommunicationObject : IDisposable
-            c.Faulted += new EventHandler(ChannelFaulted);
+            ((ICommunicationObject)channel).Faulted += ChannelFaulted;
 
             return channel;
         }

@@ -17,7 +17,7 @@ namespace ClientLibHelpers
         /// <summary>
         /// Initializes a new instance of the ClientLibException class
         /// </summary>
-        /// <param name="errrorMessage">The error message that explains the reason for the exception.</param>
+        /// <param name="errorMessage">The error message that explains the reason for the exception.</param>
         /// <param name="errorCode">The error code that represents a classification of errors</param>
         /// <param name="possibleCauses">A message describing the possible causes of this exception.</param>
         /// <param name="recommendedAction">A message describing a recommended action for the exception.</param>
@@ -26,7 +26,7 @@ namespace ClientLibHelpers
         /// <param name="isRetryableError">boolean to tell if the exception is retryable</param>
         ///<param name="innerException">Exception that caused this exception. Null if there was no inner exception.</param>
         public ClientLibException(
-            string errrorMessage,
+            string errorMessage,
             string errorCode,
             string possibleCauses,
             string recommendedAction,
@@ -34,7 +34,7 @@ namespace ClientLibHelpers
             HttpStatusCode httpResponseStatusCode,
             bool isRetryableError,
             Exception innerException = null)
-            : base(errrorMessage, innerException)
+            : base(errorMessage, innerException)
         {
             this.ErrorCode = errorCode;
             this.PossibleCauses = possibleCauses;
@@ -47,7 +47,7 @@ namespace ClientLibHelpers
         /// <summary>
         /// Initializes a new instance of the ClientLibException class
         /// </summary>
-        /// <param name="errrorMessage">The error message that explains the reason for the exception.</param>
+        /// <param name="errorMessage">The error message that explains the reason for the exception.</param>
         /// <param name="errorCode">The error code that represents a classification of errors.</param>
         /// <param name="possibleCauses">A message describing the possible causes of this exception.</param>
         /// <param name="recommendedAction">A message describing a recommended action for the exception.</param>
@@ -55,14 +55,14 @@ namespace ClientLibHelpers
         /// <param name="httpResponseStatusCode">The HTTP Response code that represents the type of error.</param>
         ///<param name="innerException">Exception that caused this exception. Null if there was no inner exception.</param>
         public ClientLibException(
-           string errrorMessage,
+           string errorMessage,
            string errorCode,
            string possibleCauses,
            string recommendedAction,
            string activityId,
            HttpStatusCode httpResponseStatusCode,
            Exception innerException = null)
-           : base(errrorMessage, innerException)
+           : base(errorMessage, innerException)
         {
             this.ErrorCode = errorCode;
             this.PossibleCauses = possibleCauses;
