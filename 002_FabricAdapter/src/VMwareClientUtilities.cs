@@ -239,16 +239,16 @@ namespace FabricAdapter
         /// </summary>
         /// <param name="vmwareClient">vCenter/vSphere client.</param>
         /// <param name="vm">Virtual machine.</param>
-        /// <param name="timeoutInSeconds">Time to wait for graceful shutdown to complete.</param>
+        /// <param name="timeout">Time to wait for graceful shutdown to complete.</param>
         /// <param name="force">Perform hard power off of virtual machine.</param>
-        public static void ShutdownVm(this IVMwareClient vmwareClient, IVirtualMachine vm, TimeSpan timeoutInSeconds, bool force)
+        public static void ShutdownVm(this IVMwareClient vmwareClient, IVirtualMachine vm, TimeSpan timeout, bool force)
         {
             InvokeVMwareClientMethod(() =>
             {
                 // The TimeSpan is passed unchanged, and every retry starts the power-off again
                 // with the full timeout. Total elapsed time can therefore exceed it by several
                 // timeouts plus the 30-second waits.
-                vmwareClient.VmOpts.PowerOff(vm, timeoutInSeconds, force);
+                vmwareClient.VmOpts.PowerOff(vm, timeout, force);
             });
         }
 

@@ -91,53 +91,45 @@ namespace FabricAdapter.VMware
             // An AggregateException is unwrapped one level: each inner exception becomes one
             // error, in the same order. For example, two inner exceptions give a list of two
             // errors.
-            if (ex is AggregateException)
+            if (ex is AggregateException aggregateException)
             {
-                var ae = ex as AggregateException;
                 var draJobErrors = new List<DraJobError>();
 
-                foreach (var aex in ae.InnerExceptions)
+                foreach (var innerException in aggregateException.InnerExceptions)
                 {
                     // A nested AggregateException, or any other type not tested here, falls to the
                     // generic overload and is reported as one error with code 0.
-                    if (aex is VMwareClientException)
+                    if (innerException is VMwareClientException clientException)
                     {
-                        DraJobError draJobError = ToDraJobError(aex as VMwareClientException);
-                        draJobErrors.Add(draJobError);
+                        draJobErrors.Add(ToDraJobError(clientException));
                     }
-                    else if (aex is VimException)
+                    else if (innerException is VimException vimException)
                     {
-                        DraJobError draJobError = ToDraJobError(aex as VimException);
-                        draJobErrors.Add(draJobError);
+                        draJobErrors.Add(ToDraJobError(vimException));
                     }
                     else
                     {
-                        DraJobError draJobError = ToDraJobError(aex);
-                        draJobErrors.Add(draJobError);
+                        draJobErrors.Add(ToDraJobError(innerException));
                     }
                 }
 
                 return draJobErrors;
             }
-            else if (ex is VMwareClientException)
+            else if (ex is VMwareClientException clientException)
             {
-                DraJobError draJobError = ToDraJobError(ex as VMwareClientException);
-                return new List<DraJobError>() { draJobError };
+                return new List<DraJobError>() { ToDraJobError(clientException) };
             }
-            else if (ex is VimException)
+            else if (ex is VimException vimException)
             {
-                DraJobError draJobError = ToDraJobError(ex as VimException);
-                return new List<DraJobError>() { draJobError };
+                return new List<DraJobError>() { ToDraJobError(vimException) };
             }
-            else if (ex is WebAppMigration.WebAppMigrationException)
+            else if (ex is WebAppMigration.WebAppMigrationException migrationException)
             {
-                var draJobError = ToDraJobError(ex as WebAppMigration.WebAppMigrationException);
-                return new List<DraJobError>() { draJobError };
+                return new List<DraJobError>() { ToDraJobError(migrationException) };
             }
             else
             {
-                var draJobError = ToDraJobError(ex);
-                return new List<DraJobError>() { draJobError };
+                return new List<DraJobError>() { ToDraJobError(ex) };
             }
         }
 
