@@ -15,16 +15,16 @@ namespace FabricAdapter
     {
         private static readonly int[] HttpStatusCodes = new int[] { 504, 503, 408, 409, 500, 404, 405 };
 
-        private static readonly WebExceptionStatus[] WebExceptionStatus = new WebExceptionStatus[]
+        private static readonly WebExceptionStatus[] WebExceptionStatuses = new WebExceptionStatus[]
         {
-            System.Net.WebExceptionStatus.ConnectionClosed,
-            System.Net.WebExceptionStatus.Timeout,
-            System.Net.WebExceptionStatus.RequestCanceled,
-            System.Net.WebExceptionStatus.KeepAliveFailure,
-            System.Net.WebExceptionStatus.PipelineFailure,
-            System.Net.WebExceptionStatus.ReceiveFailure,
-            System.Net.WebExceptionStatus.ConnectFailure,
-            System.Net.WebExceptionStatus.SendFailure
+            WebExceptionStatus.ConnectionClosed,
+            WebExceptionStatus.Timeout,
+            WebExceptionStatus.RequestCanceled,
+            WebExceptionStatus.KeepAliveFailure,
+            WebExceptionStatus.PipelineFailure,
+            WebExceptionStatus.ReceiveFailure,
+            WebExceptionStatus.ConnectFailure,
+            WebExceptionStatus.SendFailure
         };
 
         private static readonly SocketError[] SocketErrorCodes = new SocketError[]
@@ -53,12 +53,12 @@ namespace FabricAdapter
             var webException = FindFirstExceptionOfType<WebException>(ex);
             if (webException != null)
             {
-                if (WebExceptionStatus.Contains(webException.Status))
+                if (WebExceptionStatuses.Contains(webException.Status))
                 {
                     return true;
                 }
 
-                if (webException.Status == System.Net.WebExceptionStatus.ProtocolError)
+                if (webException.Status == WebExceptionStatus.ProtocolError)
                 {
                     var httpWebResponse = webException.Response as HttpWebResponse;
                     if (httpWebResponse != null)

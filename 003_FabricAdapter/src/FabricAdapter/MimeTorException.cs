@@ -48,19 +48,19 @@ namespace FabricAdapter
 
             this.MessageParameters = errorMsgParams;
 
-            if (errorMsgParams.ContainsKey("Recommendation"))
+            if (errorMsgParams.ContainsKey(BrimeDorConstants.ErrorRecommendation))
             {
-                this.ProviderRecommendedAction = errorMsgParams["Recommendation"];
+                this.ProviderRecommendedAction = errorMsgParams[BrimeDorConstants.ErrorRecommendation];
             }
 
-            if (errorMsgParams.ContainsKey("PossibleCauses"))
+            if (errorMsgParams.ContainsKey(BrimeDorConstants.ErrorPossibleCauses))
             {
-                this.ProviderPossibleCauses = errorMsgParams["PossibleCauses"];
+                this.ProviderPossibleCauses = errorMsgParams[BrimeDorConstants.ErrorPossibleCauses];
             }
 
-            if (errorMsgParams.ContainsKey("ErrorMessage"))
+            if (errorMsgParams.ContainsKey(BrimeDorConstants.ErrorMessage))
             {
-                this.ProviderErrorMessage = errorMsgParams["ErrorMessage"];
+                this.ProviderErrorMessage = errorMsgParams[BrimeDorConstants.ErrorMessage];
             }
 
             this.Data.Add("ErrorCode", this.ErrorCode);
@@ -220,7 +220,7 @@ namespace FabricAdapter
         private class MessageFormatter
         {
             private const string NoParameterMarker = "";
-            private const string ANSIIMarkerForPercent = "&#37;";
+            private const string EscapedPercentMarker = "&#37;";
 
             private static readonly Regex ParameterRegex = new Regex(
                 "%[^%]*?;",
@@ -265,8 +265,7 @@ namespace FabricAdapter
             [ExcludeFromCodeCoverage]
             private static string GetResourceString(string resourceId, string culture)
             {
-                var c = new CultureInfo(culture ?? string.Empty);
-                return resourceManager.GetString(resourceId, c);
+                return resourceManager.GetString(resourceId, new CultureInfo(culture ?? string.Empty));
             }
 
             /// <summary>
@@ -286,7 +285,7 @@ namespace FabricAdapter
 
                 var outputString = new StringBuilder();
                 outputString.Append(formatString);
-                outputString.Replace("%%", MessageFormatter.ANSIIMarkerForPercent);
+                outputString.Replace("%%", MessageFormatter.EscapedPercentMarker);
 
                 // Error message format string has parametrized formats (e.g. %Param1;).
                 // Walk through the different valid matches, and attempt to replace with appropriate strings.
@@ -304,8 +303,8 @@ namespace FabricAdapter
                     outputString.Replace(match.Value, matchValue);
                 }
 
-                // Replace any ANSI %-equivalents with the expected character.
-                outputString.Replace(MessageFormatter.ANSIIMarkerForPercent, "%");
+                // Replace any escaped percent markers with the expected character.
+                outputString.Replace(MessageFormatter.EscapedPercentMarker, "%");
                 return outputString.ToString();
             }
         }
