@@ -70,7 +70,7 @@ namespace SrsUtils
                     parameter.SetProperty(DraJobKeyName.Input, JsonConvert.DeserializeObject<Dictionary<string, string>>(input));
                     break;
                 default:
-                    parameter.SetProperty("ReplicationProviderInput", input);
+                    parameter.SetProperty(DraJobKeyName.ReplicationProviderInput, input);
                     break;
             }
 

@@ -10,17 +10,17 @@ namespace Dra
     {
         public static TDraJobInputType GetParameters<TDraJobInputType>(this DRAJob draJob)
         {
-            return (TDraJobInputType)DraJobParameter.Deserialize(draJob.input).GetProperty("Input");
+            return (TDraJobInputType)DraJobParameter.Deserialize(draJob.input).GetProperty(DraJobKeyName.Input);
         }
 
         public static string GetReplicationProviderParameters(this DRAJob draJob)
         {
-            return (string)DraJobParameter.Deserialize(draJob.input).GetProperty("ReplicationProviderInput");
+            return (string)DraJobParameter.Deserialize(draJob.input).GetProperty(DraJobKeyName.ReplicationProviderInput);
         }
 
         public static Dictionary<string, string> GetReplicationProviderParametersMap(this DRAJob draJob)
         {
-            return (Dictionary<string, string>)DraJobParameter.Deserialize(draJob.input).GetProperty("ReplicationProviderInput");
+            return (Dictionary<string, string>)DraJobParameter.Deserialize(draJob.input).GetProperty(DraJobKeyName.ReplicationProviderInput);
         }
 
         public static void SetParameters<TDraJobOutputType>(this DRAJob draJob, TDraJobOutputType outputParameter)
@@ -37,7 +37,7 @@ namespace Dra
                     jobParameter = new DraJobParameter();
                 }
 
-                jobParameter.SetProperty("Output", outputParameter);
+                jobParameter.SetProperty(DraJobKeyName.Output, outputParameter);
                 draJob.output = jobParameter.Serialize();
             }
         }
@@ -56,7 +56,7 @@ namespace Dra
                     jobParameter = new DraJobParameter();
                 }
 
-                jobParameter.SetProperty("ReplicationProviderOutput", outputParameter);
+                jobParameter.SetProperty(DraJobKeyName.ReplicationProviderOutput, outputParameter);
                 draJob.output = jobParameter.Serialize();
             }
         }
@@ -75,7 +75,7 @@ namespace Dra
                     jobParameter = new DraJobParameter();
                 }
 
-                jobParameter.SetProperty("ReplicationProviderOutput", outputParameterMap);
+                jobParameter.SetProperty(DraJobKeyName.ReplicationProviderOutput, outputParameterMap);
                 draJob.output = jobParameter.Serialize();
             }
         }
@@ -85,7 +85,7 @@ namespace Dra
             DraJobErrors errors = null;
             if (null != draJob && !string.IsNullOrEmpty(draJob.errors))
             {
-                errors = DraJobParameter.Deserialize(draJob.errors).GetProperty("Errors") as DraJobErrors;
+                errors = DraJobParameter.Deserialize(draJob.errors).GetProperty(DraJobKeyName.Errors) as DraJobErrors;
             }
 
             return errors;
@@ -105,7 +105,7 @@ namespace Dra
                     jobParameter = new DraJobParameter();
                 }
 
-                jobParameter.SetProperty("Errors", errors);
+                jobParameter.SetProperty(DraJobKeyName.Errors, errors);
                 draJob.errors = jobParameter.Serialize();
             }
         }
@@ -124,7 +124,7 @@ namespace Dra
                     jobParameter = new DraJobParameter();
                 }
 
-                jobParameter.SetProperty("ReplicationProviderErrors", errorBlob);
+                jobParameter.SetProperty(DraJobKeyName.ReplicationProviderErrors, errorBlob);
                 draJob.errors = jobParameter.Serialize();
             }
         }
@@ -143,7 +143,7 @@ namespace Dra
                     jobParameter = new DraJobParameter();
                 }
 
-                jobParameter.SetProperty("ReplicationProviderErrors", errorBlobMap);
+                jobParameter.SetProperty(DraJobKeyName.ReplicationProviderErrors, errorBlobMap);
                 draJob.errors = jobParameter.Serialize();
             }
         }

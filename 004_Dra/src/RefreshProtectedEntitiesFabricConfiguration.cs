@@ -21,9 +21,9 @@ namespace Dra
         {
             base.PerformDraAction(draInput, out draOutput, out draWarnings);
 
-            var draderivedProtectedEntityEntries = (List<FabricProtectedEntitySignature>)draInput;
+            var protectedEntitySignatures = (List<FabricProtectedEntitySignature>)draInput;
             bool newPeriodicJobRequired;
-            Dra.RefreshProtectedEntitiesFabricConfiguration(draderivedProtectedEntityEntries, out newPeriodicJobRequired);
+            Dra.RefreshProtectedEntitiesFabricConfiguration(protectedEntitySignatures, out newPeriodicJobRequired);
 
             draOutput = new RefreshProtectedEntitiesFabricConfigurationJobOutput {
                 NewPeriodicJobRequired = newPeriodicJobRequired

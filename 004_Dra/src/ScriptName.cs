@@ -13,7 +13,7 @@ namespace Dra
         /// <summary>
         /// Script name for Failover-AvailabilityGroup
         /// </summary>
-        public const string FailoverAvailabiltyGroup = "Failover-AvailabilityGroup";
+        public const string FailoverAvailabilityGroup = "Failover-AvailabilityGroup";
         
         /// <summary>
         /// Script name for SQL AlwaysOn discovery

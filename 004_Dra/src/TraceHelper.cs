@@ -30,11 +30,11 @@ namespace Dra
         {
             var callerInfo = new CallInfo();
             callerInfo.MethodName = sourceName;
-            var _fileName = System.IO.Path.GetFileName(sourceFilePath);
-            callerInfo.FileName = _fileName;
+            var fileName = System.IO.Path.GetFileName(sourceFilePath);
+            callerInfo.FileName = fileName;
             callerInfo.FilePath = sourceFilePath;
             callerInfo.LineNumber = sourceLineNumber;
-            callerInfo.ComponentName = _fileName;
+            callerInfo.ComponentName = fileName;
             return callerInfo;
         }
 
@@ -71,7 +71,6 @@ namespace Dra
         public void Assert(bool condition, string msg, params object[] args)
         {
             this.fabricTracer.Assert(condition, msg, args);
-            return;
         }
 
         public void Assert(bool condition)
