@@ -124,14 +124,14 @@ namespace SrsRestApiClientLib
         /// <summary>
         /// Unregister Dras on a site.
         /// </summary>
-        /// <param name="purgeInfo">Unregister Dra info.</param>
+        /// <param name="unregisterInfo">Unregister Dra info.</param>
         /// <param name="srsCreds">Credentials for SDK call</param>
         /// <returns>Job Id.</returns>
-        public static string UnregisterDra(DraUnregisterDetails purgeInfo, SrsCreds srsCreds = null)
+        public static string UnregisterDra(DraUnregisterDetails unregisterInfo, SrsCreds srsCreds = null)
         {
             try
             {
-                var jobDetails = UnregisterDraAsync(purgeInfo, srsCreds);
+                var jobDetails = UnregisterDraAsync(unregisterInfo, srsCreds);
                 ClientHelper.WaitForJobCompletion(ref jobDetails, srsCreds);
                 return jobDetails.Id;
             }
@@ -144,14 +144,14 @@ namespace SrsRestApiClientLib
         /// <summary>
         /// Unregister Dras on a site Async.
         /// </summary>
-        /// <param name="purgeInfo">Unregister Dra info.</param>
+        /// <param name="unregisterInfo">Unregister Dra info.</param>
         /// <param name="srsCreds">Credentials for SDK call</param>
         /// <returns>Srs Job.</returns>
-        public static SrsJobDetails UnregisterDraAsync(DraUnregisterDetails purgeInfo, SrsCreds srsCreds = null)
+        public static SrsJobDetails UnregisterDraAsync(DraUnregisterDetails unregisterInfo, SrsCreds srsCreds = null)
         {
             try
             {
-                return ClientHelper.GetClient(srsCreds).UnregisterDra(purgeInfo);
+                return ClientHelper.GetClient(srsCreds).UnregisterDra(unregisterInfo);
             }
             catch (Exception ex)
             {
